@@ -1,0 +1,55 @@
+using UnityEngine;
+
+/// <summary>
+/// The master client broadcasts the time of both skies so every player shows the same time.
+/// </summary>
+public class GetTimePhoton : Photon.MonoBehaviour { 
+	
+	
+	
+	public uSkyManager sky1;
+	
+	public uSkyManager sky2;
+		
+	
+	
+	
+	void  Update (){
+		
+		if(PhotonNetwork.isMasterClient)
+		{
+			
+			// Sent every frame with buffering, so the buffer grows each frame and late joiners
+			// replay all of it.
+			photonView.RPC("SetTime1", PhotonTargets.AllBuffered, sky1.Timeline);
+			photonView.RPC("SetTime2", PhotonTargets.AllBuffered, sky2.Timeline);
+			
+		}
+		
+	}
+	
+	
+	[PunRPC]
+	void SetTime1(int stime1)
+	{
+		
+		sky1.Timeline= stime1;
+		
+
+	}
+	
+	
+	[PunRPC]
+		void SetTime2(int stime2)
+	{
+		
+		sky2.Timeline = stime2;
+		
+		
+	}
+
+	
+	
+	
+	
+}
