@@ -3352,8 +3352,7 @@ public class JobGlobal : MonoBehaviour {
 			cel6[3].gameObject.SetActive(false);
 			finishtrig6.gameObject.SetActive(false);
 		}
-		// Spawn 35 is not in this check, so its cel7 markers and finishtrig7 are left as they are.
-		if (spawn==7 || spawn==8)// удаление  трелевка 1
+		if (spawn==7 || spawn==8 || spawn==35)// удаление  трелевка 1
 		{
 			cel7[0].gameObject.SetActive(false);
 			cel7[1].gameObject.SetActive(false);

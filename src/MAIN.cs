@@ -46,7 +46,7 @@ public class MAIN : MonoBehaviour {
 		
 		
 		/// <summary>
-		/// Sets online to true; Offline never clears it, so the flag stays true once set.
+		/// Sets online to true; Offline undoes what this sets.
 		/// </summary>
 		public void Online () 
 		{
@@ -89,11 +89,15 @@ public class MAIN : MonoBehaviour {
 		
 		
 		/// <summary>
-		/// Leaves both garage triggers as they were, unlike Online.
+		/// Clears online and turns the garage triggers back, undoing what Online set.
 		/// </summary>
 		public void Offline () 
 		{
 			
+			online = false;
+			
+			GarageTriggerOnline.gameObject.active = false;
+			GarageTriggerOffline.gameObject.active = true;
 			
 			buttonOnline1.gameObject.active = false;
 			buttonOnline2.gameObject.active = false;

@@ -320,7 +320,7 @@ public class RCC_PhotonManager : MonoBehaviour
         _status.color = new Color(255.0f, 0.0f, 0f);
 
     }
-    void OnPhotonJoinRoomFaild()
+    void OnPhotonJoinRoomFailed()
     {
         _status.text = "Не удалось войти в комнату. Комнаты не существует или она заполнена";
         _status.color = new Color(255.0f, 0.0f, 0f);
