@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is one program-wide state, as Unity is: tests take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Plays the game as the example does: its scene, its commands; what they print is returned.</summary>
+public static class Play
+{
+    /// <summary>A fresh start of the program, then the commands.</summary>
+    public static string Start(params string[] commands)
+    {
+        return Capture(() => GameScene.Start(), commands);
+    }
+
+    /// <summary>More commands in the running game.</summary>
+    public static string Run(params string[] commands)
+    {
+        return Capture(() => { }, commands);
+    }
+
+    static string Capture(Action first, string[] commands)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            first();
+            foreach (string command in commands) Commands.Execute(command);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString();
+    }
+
+    public static GameObject Object(string name) { return GameScene.Find(name); }
+
+    public static T Get<T>(string name) { return GameScene.Find(name).GetComponent<T>(); }
+
+    public static bool Shown(string name) { return GameScene.Find(name).activeInHierarchy; }
+}
