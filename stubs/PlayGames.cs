@@ -127,14 +127,14 @@ namespace GooglePlayGames
 
 namespace GooglePlayGames.BasicApi
 {
-    public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+    public enum DataSource { ReadCacheOrNetwork }
 }
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
-    public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged }
+    public enum ConflictResolutionStrategy { UseLongestPlaytime }
 
-    public enum SavedGameRequestStatus { Success = 1, TimeoutError = -1, InternalError = -2, AuthenticationError = -3, BadInputError = -4 }
+    public enum SavedGameRequestStatus { Success = 1, AuthenticationError = -3, BadInputError = -4 }
 
     public interface ISavedGameMetadata
     {

@@ -9,11 +9,11 @@ namespace UnityEngine.Purchasing
 {
     public enum ProductType { Consumable, NonConsumable, Subscription }
 
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+    public enum InitializationFailureReason { PurchasingUnavailable }
 
-    public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
+    public enum PurchaseFailureReason { PaymentDeclined }
 
-    public enum PurchaseProcessingResult { Complete, Pending }
+    public enum PurchaseProcessingResult { Complete }
 
     public interface IStoreListener
     {
@@ -90,8 +90,6 @@ namespace UnityEngine.Purchasing
     public class ProductCollection
     {
         internal readonly List<Product> list = new List<Product>();
-
-        public Product[] all { get { return list.ToArray(); } }
 
         public Product WithID(string id) { return list.Find(p => p.definition.id == id); }
     }

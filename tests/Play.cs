@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -12,7 +13,19 @@ public static class Play
     /// <summary>A fresh start of the program, then the commands.</summary>
     public static string Start(params string[] commands)
     {
-        return Capture(() => GameScene.Start(), commands);
+        return Capture(() => { ResetStatics(); GameScene.Start(); }, commands);
+    }
+
+    /// <summary>
+    /// The game's static fields as a new process has them: what the game sets while it runs (the
+    /// store connection, the texts) is gone; its constant strings stay.
+    /// </summary>
+    static void ResetStatics()
+    {
+        foreach (Type type in typeof(MAIN).Assembly.GetTypes())
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!f.IsLiteral && !f.IsInitOnly && f.FieldType != typeof(string))
+                    f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
     }
 
     /// <summary>More commands in the running game.</summary>

@@ -10,9 +10,9 @@ using System.Reflection;
 using UnityEngine;
 using Hashtable = ExitGames.Client.Photon.Hashtable;
 
-public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered, AllViaServer, AllBufferedViaServer }
+public enum PhotonTargets { All, AllBuffered }
 
-public enum StatusCode { ExceptionOnConnect = 1023, Connect = 1024, Disconnect = 1025, Exception = 1026 }
+public enum StatusCode { ExceptionOnConnect = 1023 }
 
 [AttributeUsage(AttributeTargets.Method)]
 public sealed class PunRPC : Attribute { }
@@ -21,13 +21,11 @@ public class PhotonPlayer
 {
     public readonly int ID;
     public string name;
-    public readonly bool isLocal;
 
-    internal PhotonPlayer(int id, string name, bool isLocal)
+    internal PhotonPlayer(int id, string name)
     {
         ID = id;
         this.name = name;
-        this.isLocal = isLocal;
     }
 }
 
@@ -87,7 +85,7 @@ public static class PhotonServer
         if (Find(name) != null) throw new ArgumentException("A room named " + name + " is already open.");
         Room room = new Room { name = name, maxPlayers = (byte)maxPlayers, IsOpen = true, IsVisible = true, CustomProperties = properties };
         room.lobbyProperties = new List<object>(properties.Keys).ConvertAll(k => k.ToString()).ToArray();
-        for (int i = 0; i < players; i++) room.players.Add(new PhotonPlayer(++room.lastActor, "Guest" + room.lastActor, false));
+        for (int i = 0; i < players; i++) room.players.Add(new PhotonPlayer(++room.lastActor, "Guest" + room.lastActor));
         room.master = room.players.Count > 0 ? room.players[0] : null;
         room.playerCount = room.players.Count;
         rooms.Add(room);
@@ -162,7 +160,7 @@ public static class PhotonNetwork
         Later(() =>
         {
             connected = true;
-            localPlayer = new PhotonPlayer(-1, localName, true);
+            localPlayer = new PhotonPlayer(-1, localName);
             Host.Broadcast("OnConnectedToPhoton", null);
         });
         Later(() =>
@@ -239,7 +237,7 @@ public static class PhotonNetwork
 
     static void Enter(Room target)
     {
-        localPlayer = new PhotonPlayer(++target.lastActor, localName, true);
+        localPlayer = new PhotonPlayer(++target.lastActor, localName);
         target.players.Add(localPlayer);
         target.playerCount = target.players.Count;
         if (target.master == null) target.master = localPlayer;
@@ -315,11 +313,8 @@ public static class PhotonNetwork
             UnityEngine.Debug.LogWarning("RPCs can only be sent in rooms. Call of \"" + methodName + "\" is not sent.");
             return;
         }
-        if (target == PhotonTargets.AllBuffered || target == PhotonTargets.OthersBuffered || target == PhotonTargets.AllBufferedViaServer)
-            room.buffer.Add(new object[] { view.viewID, methodName, parameters });
-        bool toLocal = target == PhotonTargets.All || target == PhotonTargets.AllBuffered || target == PhotonTargets.AllViaServer
-            || target == PhotonTargets.AllBufferedViaServer || (target == PhotonTargets.MasterClient && isMasterClient);
-        if (toLocal) Execute(view, methodName, parameters);
+        if (target == PhotonTargets.AllBuffered) room.buffer.Add(new object[] { view.viewID, methodName, parameters });
+        Execute(view, methodName, parameters);
     }
 
     static void Execute(int viewID, string methodName, object[] parameters)

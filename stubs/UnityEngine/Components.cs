@@ -9,8 +9,7 @@ namespace UnityEngine
     {
         [SerializeField] float farClip = 1000f;
 
-        public float farClipPlane { get { return farClip; } set { farClip = value; } }
-        /// <summary>Unity's old name for farClipPlane.</summary>
+        /// <summary>The far clipping plane (Unity's old name).</summary>
         public float far { get { return farClip; } set { farClip = value; } }
 
         /// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
@@ -38,9 +37,6 @@ namespace UnityEngine
     public enum RigidbodyConstraints
     {
         None = 0,
-        FreezeRotationX = 16,
-        FreezeRotationY = 32,
-        FreezeRotationZ = 64,
         FreezeRotation = 112
     }
 
@@ -89,11 +85,7 @@ namespace UnityEngine
             set { materialList = new[] { value }; instanced = false; }
         }
 
-        public Material[] sharedMaterials
-        {
-            get { return (Material[])materialList.Clone(); }
-            set { materialList = (Material[])value.Clone(); instanced = false; }
-        }
+        public Material[] sharedMaterials { get { return (Material[])materialList.Clone(); } }
 
         /// <summary>The first read gives this renderer its own copies; the shared assets stay as they were.</summary>
         public Material material { get { return materials.Length > 0 ? materialList[0] : null; } }
@@ -141,8 +133,6 @@ namespace UnityEngine
             textures = new Dictionary<string, Texture>(source.textures);
             offsets = new Dictionary<string, Vector2>(source.offsets);
         }
-
-        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
         public void SetTexture(string propertyName, Texture value) { textures[propertyName] = value; }
 

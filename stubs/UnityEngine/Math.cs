@@ -64,7 +64,6 @@ namespace UnityEngine
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-        public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         // As in Unity, two vectors are equal when they are closer than 1e-5.
@@ -124,7 +123,6 @@ namespace UnityEngine
                 }
                 return new Vector3(Degrees(ex), Degrees(ey), Degrees(ez));
             }
-            set { this = Euler(value); }
         }
 
         static float Degrees(double radians)
@@ -241,6 +239,5 @@ namespace UnityEngine
 
         /// <summary>An int from min up to, not including, max; min itself when max is not above it.</summary>
         public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-        public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
     }
 }

@@ -15,8 +15,6 @@ namespace UnityEngine
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
-        public int GetInstanceID() { return instanceId; }
-
         static bool IsMissing(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 
         /// <summary>A destroyed object equals null and tests false, as in Unity.</summary>
@@ -64,7 +62,6 @@ namespace UnityEngine
 
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, new Type[0]) { }
         public GameObject(string name, params Type[] components) : this(name, true, Array.IndexOf(components, typeof(RectTransform)) >= 0)
         {
@@ -185,7 +182,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
-        public void SendMessage(string methodName, object value = null) { owner.SendMessage(methodName, value); }
 
         /// <summary>Lets a copy made by Instantiate give itself fresh state that must not be shared.</summary>
         internal virtual void OnCloned() { }
@@ -232,7 +228,7 @@ namespace UnityEngine
         public static void print(object message) { Debug.Log(message); }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         [SerializeField] Vector3 localPositionValue;
         [SerializeField] Quaternion localRotationValue = Quaternion.identity;
@@ -262,9 +258,7 @@ namespace UnityEngine
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Transform parent { get { return parentTransform; } set { SetParent(value); } }
-        public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         public void SetParent(Transform newParent) { SetParent(newParent, true); }
 

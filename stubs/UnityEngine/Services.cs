@@ -19,7 +19,6 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
         public static void SetString(string key, string value) { values[key] = value; }
         public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void DeleteAll() { values.Clear(); }
 
         /// <summary>The stored keys and values, for the host to show.</summary>
@@ -54,9 +53,9 @@ namespace UnityEngine
         }
     }
 
-    public enum ShadowQuality { Disable, HardOnly, All }
+    public enum ShadowQuality { Disable, All }
 
-    public enum QualityLevel { Fastest, Fast, Simple, Good, Beautiful, Fantastic }
+    public enum QualityLevel { Fast, Good, Fantastic }
 
     public static class QualitySettings
     {
@@ -113,16 +112,15 @@ namespace UnityEngine
         }
     }
 
-    public enum RuntimePlatform { OSXPlayer, WindowsPlayer, IPhonePlayer, Android, LinuxPlayer }
+    public enum RuntimePlatform { OSXPlayer, WindowsPlayer, IPhonePlayer, LinuxPlayer }
 
-    public enum SystemLanguage { English, German, French, Spanish, Russian, Ukrainian, Unknown }
+    public enum SystemLanguage { English, Russian, Unknown }
 
     public static class Application
     {
         static readonly Dictionary<string, SystemLanguage> languages = new Dictionary<string, SystemLanguage>
         {
-            { "en", SystemLanguage.English }, { "de", SystemLanguage.German }, { "fr", SystemLanguage.French },
-            { "es", SystemLanguage.Spanish }, { "ru", SystemLanguage.Russian }, { "uk", SystemLanguage.Ukrainian }
+            { "en", SystemLanguage.English }, { "ru", SystemLanguage.Russian }
         };
 
         public static RuntimePlatform platform
@@ -187,8 +185,6 @@ namespace UnityEngine
     /// <summary>The touches are what the device (the host) reports.</summary>
     public static class Input
     {
-        public static int touchCount { get { return Host.Touches.Length; } }
-
         public static Touch[] touches
         {
             get
@@ -204,7 +200,6 @@ namespace UnityEngine
     /// <summary>The prefabs the host registers, and the data files that ship under the game's Resources.</summary>
     public static class Resources
     {
-        public static Object Load(string path) { return Host.LoadResource(path); }
         public static T Load<T>(string path) where T : Object { return Host.LoadResource(path) as T; }
     }
 
