@@ -54,9 +54,10 @@ public static class GameScene
     };
 
     /// <summary>Objects that are hidden until the game shows them.</summary>
-    static bool StartsHidden(string owner, string field)
+    static bool StartsHidden(string key)
     {
-        if (owner == "JobGlobal" || owner + "." + field is "ActivCisterna.Cisterna" or "activeicon.go" or "SkriptEks.eksOn") return true;
+        string owner = key.Split('.')[0], field = key.Split('.')[1];
+        if (owner == "JobGlobal" || key is "ActivCisterna.Cisterna" or "activeicon.go" or "SkriptEks.eksOn") return true;
         if (owner == "SkriptCar") return field == "gruzO" || field == "dv2" || field == "zvukzapravka";
         return field.StartsWith("panel", StringComparison.OrdinalIgnoreCase) && field != "panel_photon";
     }
@@ -127,12 +128,10 @@ public static class GameScene
         Screen<JoystickControl>(200, 200);
         Screen<JoystickControlFPS>(800, 200);
         GetTimePhoton time = Get<GetTimePhoton>();
-        time.gameObject.AddComponent<PhotonView>();
+        time.gameObject.AddComponent<PhotonView>().viewID = 1;
         time.sky1 = new GameObject("GetTimePhoton.sky1", typeof(uSkyManager)).GetComponent<uSkyManager>();
         time.sky2 = new GameObject("GetTimePhoton.sky2", typeof(uSkyManager)).GetComponent<uSkyManager>();
-        Get<SpisokOnline>().gameObject.AddComponent<PhotonView>();
-        Get<GetTimePhoton>().GetComponent<PhotonView>().viewID = 1;
-        Get<SpisokOnline>().GetComponent<PhotonView>().viewID = 2;
+        Get<SpisokOnline>().gameObject.AddComponent<PhotonView>().viewID = 2;
         Get<VoiceDown>().GetComponent<PhotonView>().viewID = 3;
         Get<GruzNetwork>().GetComponent<PhotonView>().viewID = 4;
         TSAntiRollBar antiRoll = Get<TSAntiRollBar>();
@@ -238,7 +237,7 @@ public static class GameScene
         if (prefab != null) made.transform.SetParent(prefab.transform);
         Type part;
         if (parts.TryGetValue(key, out part)) Part(made, part);
-        made.SetActive(!StartsHidden(key.Split('.')[0], key.Split('.')[1]));
+        made.SetActive(!StartsHidden(key));
         if (type == typeof(GameObject)) return made;
         if (type == typeof(Transform) || type == typeof(RectTransform)) return made.transform;
         return made.GetComponent(type) ?? made.AddComponent(type);

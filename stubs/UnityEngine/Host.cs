@@ -197,7 +197,6 @@ namespace UnityEngine
             foreach (GameObject go in sceneObjects.ToArray())
             {
                 if (go.destroyed || !go.activeInHierarchy) continue;
-                if (go is T self) yield return self;
                 foreach (Component c in go.components.ToArray())
                     if (c is T found && !c.destroyed) yield return found;
             }
@@ -244,7 +243,7 @@ namespace UnityEngine
         /// <summary>Calls a message on one component if its class has it; false if it has none.</summary>
         internal static bool Send(MonoBehaviour mb, string method, object[] args)
         {
-            return FindMethod(mb.GetType(), method, args == null ? 0 : args.Length) != null && Invoke(mb, method, args) != Missing.Value;
+            return Invoke(mb, method, args) != Missing.Value;
         }
 
         /// <summary>Invokes the named method (public or not); an exception is logged and the caller goes on.</summary>
