@@ -183,11 +183,7 @@ public static class PhotonNetwork
 
     public static bool CreateRoom(string roomName, RoomOptions roomOptions, TypedLobby typedLobby)
     {
-        if (!connected || room != null)
-        {
-            UnityEngine.Debug.LogError("CreateRoom failed: the client must be connected and outside a room.");
-            return false;
-        }
+        if (!CanEnterRoom("CreateRoom")) return false;
         Later(() =>
         {
             if (PhotonServer.Find(roomName) != null)
@@ -215,11 +211,7 @@ public static class PhotonNetwork
     /// <summary>Joins an open room with space; a missing, closed or full room fails.</summary>
     public static bool JoinRoom(string roomName)
     {
-        if (!connected || room != null)
-        {
-            UnityEngine.Debug.LogError("JoinRoom failed: the client must be connected and outside a room.");
-            return false;
-        }
+        if (!CanEnterRoom("JoinRoom")) return false;
         Later(() =>
         {
             Room target = PhotonServer.Find(roomName);
@@ -233,6 +225,13 @@ public static class PhotonNetwork
             foreach (object[] call in target.buffer.ToArray()) Execute((int)call[0], (string)call[1], (object[])call[2]);
         });
         return true;
+    }
+
+    static bool CanEnterRoom(string call)
+    {
+        if (connected && room == null) return true;
+        UnityEngine.Debug.LogError(call + " failed: the client must be connected and outside a room.");
+        return false;
     }
 
     static void Enter(Room target)

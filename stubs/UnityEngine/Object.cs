@@ -235,7 +235,6 @@ namespace UnityEngine
         [NonSerialized] internal Transform parentTransform;
         [NonSerialized] internal readonly List<Transform> children = new List<Transform>();
 
-        public Vector3 localPosition { get { return localPositionValue; } set { localPositionValue = value; } }
         public Quaternion localRotation
         {
             get { return localRotationValue; }
