@@ -1328,6 +1328,8 @@ public class JobGlobal : MonoBehaviour {
 		tovar=ObscuredPrefs.GetInt("tovar");
 		tovar9=ObscuredPrefs.GetInt("tovar9");
 		tovar34=ObscuredPrefs.GetInt("tovar34");
+		tovar28=ObscuredPrefs.GetInt("tovar28");
+		tovar17=ObscuredPrefs.GetInt("tovar17");
 		valuta = ObscuredPrefs.GetInt ("valuta");
 		celcar6 = ObscuredPrefs.GetInt ("celcar6");
 		celcar7 = ObscuredPrefs.GetInt ("celcar7");
@@ -1536,7 +1538,7 @@ public class JobGlobal : MonoBehaviour {
 			PlayerPrefs.SetInt("rabota", rabota);
 			text2_9.text=tovar28.ToString();
 			
-		} else if (spawn==28 && tovar28<=0){
+		} else if (spawn==28 && tovar28<=0 && kuzov==0){
 			rabota = 0;
 			PlayerPrefs.SetInt("rabota", rabota);
 			Panel_error2.gameObject.SetActive(true);

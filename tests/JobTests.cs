@@ -102,6 +102,17 @@ public class JobTests
         Play.Start("set MAIN JobGlobal.spawn 2", "click MAIN RP");
         Assert.Equal(0, ObscuredPrefs.GetInt("valuta"));
         Assert.True(Play.Shown("JobGlobal.Panel_error2"));
+
+        // After a restart the stock stored before it is taken from.
+        Play.Start("set MAIN JobGlobal.spawn 28", "click MAIN TovarPlus", "click MAIN rabotaotmena", "click RCCCanvasGame InitBehavior",
+            "wait 0.1", "set MAIN JobGlobal.spawn 28", "click MAIN RP");
+        Assert.Equal(2000, ObscuredPrefs.GetInt("tovar28"));
+        Assert.Equal((int)Play.Get<JobGlobal>("MAIN").rpcar28, ObscuredPrefs.GetInt("valuta"));
+
+        // Spawn 28 with body 1 (the UAZ) is no shop delivery: it pays without the stock's error.
+        Play.Start("set MAIN JobGlobal.spawn 28", "set MAIN JobGlobal.kuzov 1", "click MAIN RP");
+        Assert.Equal((int)Play.Get<JobGlobal>("MAIN").rpcar1_uaz, ObscuredPrefs.GetInt("valuta"));
+        Assert.False(Play.Shown("JobGlobal.Panel_error2"));
     }
 
     [Fact]
