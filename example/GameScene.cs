@@ -26,10 +26,15 @@ public static class GameScene
         typeof(SpawnUIPrefab), typeof(SkriptCar), typeof(LOD), typeof(sozdanie_comnati)
     };
 
-    /// <summary>Objects whose scripts need a spawned car or a room, or that the game switches on later.</summary>
+    /// <summary>
+    /// Objects whose scripts need a spawned car or a room, or that the game switches on later.
+    /// SavePosition keeps a player placed in the scene under the keys of RCC_PhotonDemo's car pose;
+    /// this scene spawns its car through RCC_PhotonDemo, so it stays off.
+    /// </summary>
     static readonly Type[] startInactive =
     {
-        typeof(RCCCameraOrbit), typeof(SpisokOnline), typeof(VoiceDown), typeof(TraffCar), typeof(animdver), typeof(animtaxi)
+        typeof(RCCCameraOrbit), typeof(SpisokOnline), typeof(VoiceDown), typeof(TraffCar), typeof(animdver), typeof(animtaxi),
+        typeof(SavePosition)
     };
 
     /// <summary>Array lengths: as far as the scripts index them. Other arrays get two items.</summary>
@@ -145,7 +150,7 @@ public static class GameScene
         Get<TraffCar>().maxTexInt = 6;
         Get<LocalizationUI>().goArray = new[]
         {
-            new GameObject("Play", typeof(Text)), new GameObject("Garage", typeof(Text)),
+            new GameObject("Play", typeof(Text)), new GameObject("Shop", typeof(Text)),
             new GameObject("Exit", typeof(TextMesh)), new GameObject("Trailer", typeof(Text))
         };
         RCC_PhotonManager photon = Get<RCC_PhotonManager>();
@@ -173,11 +178,11 @@ public static class GameScene
         script.colorS = "color" + carName;
         script.kuzovS = "kuzov" + carName;
         script.ColorPalitra = new[] { Color.red, Color.green, Color.blue, Color.black, Color.white, new Color(1, 1, 0) };
-        script.carint = carName == "Kamaz" ? 3 : carName == "Bus" ? 11 : 1;
+        script.carint = carName == "Kamaz" ? 3 : carName == "Bus" ? 11 : carName == "Niva" ? 14 : 1;
         script.ColorPalitraON = carName == "Kamaz";
         script.speedTrigger = carName == "Kamaz";
         script.dopTexture = script.DopKuzov = script.gruzis = carName == "Gazel";
-        script.taxi = carName == "Bus";
+        script.taxi = carName == "Bus" || carName == "Niva";
         car.GetComponent<LOD>().dist = 300;
         foreach (Component c in car.GetComponents<Component>()) Wire(c, car);
         return car;

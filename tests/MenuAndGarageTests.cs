@@ -145,12 +145,17 @@ public class MenuAndGarageTests
     [Fact]
     public void PoseIsSavedEveryFiveSecondsAndTheReloadedSceneSpawnsThere()
     {
-        Play.Start("click RCCCanvasGame ExitGarage", "click RCCCanvasGame SpawnOffline", "wait 0.1",
-            "set Gazel(Clone) Transform.position 30,0,40", "wait 5", "click RCCCanvasGame InitBehavior", "wait 0.1");
+        Play.Start("wait 3", "click RCCCanvasGame ExitGarage", "click RCCCanvasGame SpawnOffline", "wait 0.1",
+            "set Gazel(Clone) Transform.position 30,0,40", "wait 8", "click RCCCanvasGame InitBehavior", "wait 0.1");
         Assert.Equal(1, PlayerPrefs.GetInt("Restart"));
         Assert.Equal(new Vector3(30, 0, 40), Play.Object("RCC_PhotonDemo.spawnPoint").transform.position);
-        Assert.Equal(new Vector3(30, 0, 40), Play.Object("SavePosition.CurrentPlayerPosition1").transform.position);
 
+        Play.Run("click RCCCanvasGame SpawnOffline", "wait 0.1", "set Gazel(Clone) Transform.position 60,0,70", "wait 5.1",
+            "click RCCCanvasGame InitBehavior", "wait 0.1");
+        Assert.Equal(new Vector3(60, 0, 70), Play.Object("RCC_PhotonDemo.spawnPoint").transform.position);
+
+        Play.Run("click SavePosition SetActive true", "wait 0.1");
+        Assert.Equal(new Vector3(60, 0, 70), Play.Object("SavePosition.CurrentPlayerPosition1").transform.position);
         Play.Run("click SavePosition resetcars");
         Assert.Equal(new Vector3(10, 0, 10), Play.Object("SavePosition.CurrentPlayerPosition1").transform.position);
     }

@@ -56,8 +56,10 @@ public class StoreTests
     [Fact]
     public void AchievementsAreReportedToPlayGames()
     {
-        string output = Play.Start("click Garage Setcolor1", "set MAIN JobGlobal.spawn 14", "click MAIN RP",
-            "set MAIN MAIN.valuta 5000", "click MAIN SaveRP", "click SelectCarJob Obnovlenie", "click SelectCarJob car1buy");
+        string output = Play.Start("click Garage Setcolor1", "set MAIN MAIN.valuta 5000", "click MAIN SaveRP", "click SelectCarJob Obnovlenie",
+            "click SelectCarJob car1buy", "click RCCCanvasGame SelectVehicle 3", "click RCCCanvasGame ExitGarage", "click RCCCanvasGame SpawnOffline",
+            "wait 0.1", "enter Niva(Clone) StartJobTrigger", "enter Niva(Clone) FinishJobTrigger");
+        Assert.Equal(4000 + (int)Play.Get<JobGlobal>("MAIN").rptaxi3, ObscuredPrefs.GetInt("valuta"));
         Assert.Contains("Play Games: the player is signed in", output);
         Assert.Contains("Play Games: achievement ACHIEVEMENT_ID_PLACEHOLDER at 100%", output);
         Assert.Contains("Play Games: achievement ACHIEVEMENT_TAXI_ID at 100%", output);

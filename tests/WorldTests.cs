@@ -160,11 +160,14 @@ public class WorldTests
         try
         {
             CultureInfo.CurrentUICulture = new CultureInfo("ru-RU");
+            string shipped = Path.Combine(Application.dataPath, "..", "..", "..", "..", "src", "Resources", "Localization.txt");
+            string file = Path.Combine(Application.dataPath, "Resources", "Localization.txt");
+            File.Copy(shipped, file, true);
             Play.Start("click LocalizationUI generateKeys");
             Assert.Equal("Играть", Play.Get<Text>("Play").text);
             Assert.Equal("Выход", Play.Get<TextMesh>("Exit").text);
             Assert.Equal("Trailer", Play.Get<Text>("Trailer").text);
-            Assert.Contains("Trailer;;", File.ReadAllText(Path.Combine(Application.dataPath, "Resources", "Localization.txt")));
+            Assert.Equal(File.ReadAllText(shipped) + "Trailer;;\n", File.ReadAllText(file));
         }
         finally
         {
