@@ -70,16 +70,11 @@ namespace UnityEngine
         /// <summary>Unloads the current scene and builds the scene of this index at once.</summary>
         public static void LoadScene(int buildIndex)
         {
-            Action build;
-            if (!scenes.TryGetValue(buildIndex, out build))
-            {
-                Debug.LogError("Scene with build index: " + buildIndex + " couldn't be loaded because it has not been added to the build settings.");
-                return;
-            }
+            if (!InBuild(buildIndex)) return;
             Unload(true);
             activeScene = buildIndex;
             building = true;
-            try { build(); }
+            try { scenes[buildIndex](); }
             finally { building = false; }
             foreach (GameObject go in sceneObjects.ToArray())
                 if (go.transform.parent == null && go.activeInHierarchy && !go.destroyed) Activate(go);
@@ -164,10 +159,14 @@ namespace UnityEngine
 
         internal static void RequestScene(int buildIndex)
         {
-            if (!scenes.ContainsKey(buildIndex))
-                Debug.LogError("Scene with build index: " + buildIndex + " couldn't be loaded because it has not been added to the build settings.");
-            else
-                pendingScene = buildIndex;
+            if (InBuild(buildIndex)) pendingScene = buildIndex;
+        }
+
+        static bool InBuild(int buildIndex)
+        {
+            if (scenes.ContainsKey(buildIndex)) return true;
+            Debug.LogError("Scene with build index: " + buildIndex + " couldn't be loaded because it has not been added to the build settings.");
+            return false;
         }
 
         static void Unload(bool sendMessages)
@@ -206,7 +205,7 @@ namespace UnityEngine
         {
             Object asset;
             if (resources.TryGetValue(path, out asset)) return asset;
-            string file = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
+            string file = System.IO.Path.Combine(Application.dataPath, "Resources", path + ".txt");
             if (!System.IO.File.Exists(file)) return null;
             TextAsset text = new TextAsset(System.IO.File.ReadAllText(file)) { name = System.IO.Path.GetFileName(path) };
             resources[path] = text;
@@ -553,20 +552,20 @@ namespace UnityEngine
                 lastPoint = touchPoints[0];
                 dragging = false;
                 pressed = HitTest(lastPoint);
-                Pointer(pressed, lastPoint, h => ((IPointerDownHandler)h).OnPointerDown(Data(lastPoint)), typeof(IPointerDownHandler));
+                Pointer(pressed, h => ((IPointerDownHandler)h).OnPointerDown(Data(lastPoint)), typeof(IPointerDownHandler));
             }
             else if (down && touchPoints[0] != lastPoint)
             {
                 lastPoint = touchPoints[0];
                 dragging = true;
-                Pointer(pressed, lastPoint, h => ((IDragHandler)h).OnDrag(Data(lastPoint)), typeof(IDragHandler));
+                Pointer(pressed, h => ((IDragHandler)h).OnDrag(Data(lastPoint)), typeof(IDragHandler));
             }
             else if (!down && pressed != null)
             {
                 GameObject released = pressed;
                 pressed = null;
-                Pointer(released, lastPoint, h => ((IPointerUpHandler)h).OnPointerUp(Data(lastPoint)), typeof(IPointerUpHandler));
-                if (dragging) Pointer(released, lastPoint, h => ((IEndDragHandler)h).OnEndDrag(Data(lastPoint)), typeof(IEndDragHandler));
+                Pointer(released, h => ((IPointerUpHandler)h).OnPointerUp(Data(lastPoint)), typeof(IPointerUpHandler));
+                if (dragging) Pointer(released, h => ((IEndDragHandler)h).OnEndDrag(Data(lastPoint)), typeof(IEndDragHandler));
             }
         }
 
@@ -581,7 +580,7 @@ namespace UnityEngine
             return hit;
         }
 
-        static void Pointer(GameObject target, Vector2 point, Action<object> call, Type handler)
+        static void Pointer(GameObject target, Action<object> call, Type handler)
         {
             if (target == null || target.destroyed) return;
             foreach (Component c in target.components.ToArray())
