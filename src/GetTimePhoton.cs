@@ -19,8 +19,9 @@ public class GetTimePhoton : Photon.MonoBehaviour {
 		if(PhotonNetwork.isMasterClient)
 		{
 			
-			// Sent every frame with buffering, so the buffer grows each frame and late joiners
-			// replay all of it.
+			// Sent every frame with buffering; the earlier frame's calls are dropped first, so a late
+			// joiner replays only the latest time.
+			PhotonNetwork.RemoveRPCs(photonView);
 			photonView.RPC("SetTime1", PhotonTargets.AllBuffered, sky1.Timeline);
 			photonView.RPC("SetTime2", PhotonTargets.AllBuffered, sky2.Timeline);
 			

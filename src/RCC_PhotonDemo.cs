@@ -208,7 +208,7 @@ public class RCC_PhotonDemo : MonoBehaviour {
 
             if (spawnedCar[i].canControl)
             {
-                PhotonNetwork.Destroy(spawnedCar[i].gameObject);
+                Destroy(spawnedCar[i].gameObject);
             }
 
         }
@@ -294,7 +294,11 @@ public class RCC_PhotonDemo : MonoBehaviour {
 
             if (spawnedCar[i].canControl)
             {
-                PhotonNetwork.Destroy(spawnedCar[i].gameObject);
+                // A car spawned offline before the room was joined has no network view id.
+                if (spawnedCar[i].GetComponent<PhotonView>().viewID == 0)
+                    Destroy(spawnedCar[i].gameObject);
+                else
+                    PhotonNetwork.Destroy(spawnedCar[i].gameObject);
             }
 
         }

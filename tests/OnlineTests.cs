@@ -67,7 +67,8 @@ public class OnlineTests
         Play.Run("click Full JoinRoom", "wait 0.04");
         Assert.Equal("Не удалось войти в комнату. Комнаты не существует или она заполнена", Status());
 
-        Play.Run("click Open JoinRoom", "wait 0.04");
+        // The car spawned offline before joining gives way to the networked one.
+        Play.Run("click RCCCanvasGame SpawnOffline", "click Open JoinRoom", "wait 0.04");
         Assert.Equal("Вы вошли в комнату", Status());
         Assert.False(Play.Shown("RCC_PhotonManager.panel_photon"));
         GameObject car = Play.Object("Gazel(Clone)");
@@ -135,7 +136,7 @@ public class OnlineTests
 
         InTheLobby();
         Play.Run("click RCC_PhotonManager Create_Room2", "set GetTimePhoton.sky1 uSkyManager.Timeline 14", "set GetTimePhoton.sky2 uSkyManager.Timeline 9", "wait 0.04");
-        object[] last = PhotonNetwork.room.buffer.Last(call => (string)call[1] == "SetTime1");
+        object[] last = PhotonNetwork.room.buffer.Single(call => (string)call[1] == "SetTime1");
         Assert.Equal(14, ((object[])last[2])[0]);
         Assert.Contains(PhotonNetwork.room.buffer, call => (string)call[1] == "SetTime2" && (int)((object[])call[2])[0] == 9);
 

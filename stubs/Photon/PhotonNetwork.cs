@@ -296,13 +296,23 @@ public static class PhotonNetwork
         return go;
     }
 
-    /// <summary>Removes a networked object, with the calls buffered for its view.</summary>
+    /// <summary>Removes an object that Instantiate made, with the calls buffered for its view; any other is refused.</summary>
     public static void Destroy(GameObject targetGo)
     {
+        if (!instantiated.Remove(targetGo))
+        {
+            UnityEngine.Debug.LogError("Failed to network-remove " + targetGo.name + ": it was not instantiated over the network.");
+            return;
+        }
         PhotonView view = targetGo.GetComponent<PhotonView>();
-        if (room != null && view != null) room.buffer.RemoveAll(call => (int)call[0] == view.viewID);
-        instantiated.Remove(targetGo);
+        if (view != null) RemoveRPCs(view);
         UnityEngine.Object.Destroy(targetGo);
+    }
+
+    /// <summary>Drops the calls buffered on the server for the view.</summary>
+    public static void RemoveRPCs(PhotonView targetPhotonView)
+    {
+        if (room != null) room.buffer.RemoveAll(call => (int)call[0] == targetPhotonView.viewID);
     }
 
     internal static void RPC(PhotonView view, string methodName, PhotonTargets target, object[] parameters)
