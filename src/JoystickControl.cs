@@ -72,13 +72,13 @@ public class JoystickControl : MonoBehaviour, IDragHandler, IEndDragHandler, IPo
         }
     }
 
-    void UpdateDirection()
+    void UpdateDirection(Vector2 position)
     {
-        // Uses the first touch, so it needs at least one active touch; comparing screen position
-        // with transform.position assumes a screen-space canvas.
+        // Uses the event's pointer position; comparing it with transform.position assumes a
+        // screen-space canvas.
         Vector2 inputVector = new Vector2(
-            Input.touches[0].position.x - transform.position.x,
-            Input.touches[0].position.y - transform.position.y).normalized;
+            position.x - transform.position.x,
+            position.y - transform.position.y).normalized;
 
         if (mode == ControlMode.DirectionalPad)
         {
@@ -109,12 +109,12 @@ public class JoystickControl : MonoBehaviour, IDragHandler, IEndDragHandler, IPo
 
     public void OnPointerDown(PointerEventData eventData)
     {
-        UpdateDirection();
+        UpdateDirection(eventData.position);
     }
 
     public void OnDrag(PointerEventData eventData)
     {
-        UpdateDirection();
+        UpdateDirection(eventData.position);
        
     }
 

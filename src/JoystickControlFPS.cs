@@ -69,12 +69,12 @@ public class JoystickControlFPS : MonoBehaviour, IDragHandler, IEndDragHandler, 
 
 	}
 
-	private void UpdateDirection()
+	private void UpdateDirection(Vector2 position)
 	{
-		// Reads the first touch only, so with no active touch this indexes an empty array. Screen
-		// position minus the joystick's transform position, normalized to length 1.
-		Vector2 dir = new Vector2(Input.touches[0].position.x - transform.position.x,
-			Input.touches[0].position.y - transform.position.y).normalized;
+		// The event's pointer position minus the joystick's transform position, normalized to
+		// length 1.
+		Vector2 dir = new Vector2(position.x - transform.position.x,
+			position.y - transform.position.y).normalized;
 		if (mode == ControlMode.DirectionalPad)
 			dir = Round(dir);
 		// Single-axis modes keep only the sign, so a centred touch still yields a full step on
@@ -92,12 +92,12 @@ public class JoystickControlFPS : MonoBehaviour, IDragHandler, IEndDragHandler, 
 
 	public void OnPointerDown(PointerEventData eventData)
 	{
-		UpdateDirection();
+		UpdateDirection(eventData.position);
 	}
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		UpdateDirection();
+		UpdateDirection(eventData.position);
 	}
 
 	/// <summary>
