@@ -24,8 +24,8 @@ public class PedestrianController : MonoBehaviour {
 
 	void UpdateSpeed(out float carSpeed)
 	{
-        // Reports world-space z velocity as the speed the traffic AI reads.
-        carSpeed = body.velocity.z;   
+        // Reports the body's speed in any direction as the speed the traffic AI reads.
+        carSpeed = body.velocity.magnitude;   
 	}
 
 

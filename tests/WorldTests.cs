@@ -82,6 +82,10 @@ public class WorldTests
         Assert.Equal(22.5f, animator.GetFloat("Direction"), 3);
         Assert.Equal(RigidbodyConstraints.FreezeRotation, Play.Get<Rigidbody>("PedestrianController").constraints);
 
+        // The traffic AI reads the walking speed whatever the direction.
+        Play.Run("set PedestrianController Rigidbody.velocity 3,0,-4", "wait 0.04");
+        Assert.Equal(5f, Play.Get<TSTrafficAI>("PedestrianController").currentSpeed, 3);
+
         // Braking harder than the throttle stands still.
         Play.Run("set PedestrianController TSTrafficAI.brake 0.9", "wait 0.1");
         Assert.Equal(0f, animator.GetFloat("Speed"));
