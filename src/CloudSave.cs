@@ -207,7 +207,9 @@ public class CloudSave : MonoBehaviour
 			// The bytes are decoded with the same ASCII encoding that SavedGameOpen used to write
 			// them.
 			string file = System.Text.Encoding.ASCII.GetString(data);
-			LoadSaveString(file);
+			// A slot that was never written holds no data, and there is nothing to load.
+			if (file.Length > 0)
+				LoadSaveString(file);
 			textstatus.text = "Данные прочитаны успешно! " ;
 		}
 		else {

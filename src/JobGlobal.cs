@@ -328,7 +328,7 @@ public class JobGlobal : MonoBehaviour {
 			starttrigger_avtovoz.gameObject.SetActive(false);
 			buttonpanelBenz.gameObject.SetActive(false);
 		} else if (spawn!=7 && spawn!=8 && spawn!=35 && kuzov!=3) { 
-			starttrigger_avtovoz.gameObject.SetActive(false);
+			starttrigger_trubi.gameObject.SetActive(false);
 		} 
 		//34 kuzov 1 evo и jui 500 рублей + ворот и закрытие
 		if (spawn==34 && kuzov==1) 
@@ -3252,7 +3252,7 @@ public class JobGlobal : MonoBehaviour {
 			cel26[3].gameObject.SetActive(false);
 			starttrigger26.gameObject.SetActive(false);
 		}
-		if (spawn==1)
+		if (spawn==1 || spawn==28 && kuzov==1)
 		{
 			car1_2.gameObject.SetActive(false);
 		}

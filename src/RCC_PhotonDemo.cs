@@ -38,8 +38,8 @@ public class RCC_PhotonDemo : MonoBehaviour {
     public GameObject uspeakerPrefab;
 
     /// <summary>
-    /// Restart becomes 1 only after Update has saved at least once, so a stored 1 means PosX to
-    /// AngY hold a saved pose. Any value other than 0 or 1 leaves spawnPoint where the scene placed
+    /// Restart is stored as 1 only when Update saves, so a stored 1 means PosX to AngY hold a
+    /// saved pose. Any value other than 0 or 1 leaves spawnPoint where the scene placed
     /// it.
     /// </summary>
     void Awake() {
@@ -373,8 +373,8 @@ public class RCC_PhotonDemo : MonoBehaviour {
         timer += Time.deltaTime;
         if (timer >= 5)
         {
-            // The value written is the one from before this save. After a fresh start the stored
-            // flag reads 0 at the save near 5 s and turns 1 only at the save near 10 s.
+            // Set before it is written, so the first save already makes the restore happen.
+            Restart = 1;
             PlayerPrefs.SetInt("Restart", Restart);
 
             RCC_CarControllerV3[] spawnedCar = FindObjectsOfType<RCC_CarControllerV3>();         // All cars in scene.
@@ -405,7 +405,6 @@ public class RCC_PhotonDemo : MonoBehaviour {
             }
 
 
-            Restart = 1;
             timer = 0;
         }
       

@@ -54,8 +54,9 @@ public class SavePosition : MonoBehaviour {
 		{
 		
 		
-		// Writes the previous Restart value, so the first save stores 0 and only the second save
-		// makes the restore happen.
+		// Set before it is written, so the first save already makes the restore happen.
+		Restart = 1;
+		
 		PlayerPrefs.SetInt("Restart", Restart);
 		
 		PlayerPrefs.SetFloat("PosX", CurrentPlayerPosition1.position.x);
@@ -67,8 +68,6 @@ public class SavePosition : MonoBehaviour {
 		PlayerPrefs.SetFloat("AngX", CurrentPlayerPosition1.eulerAngles.x);
 			
 		PlayerPrefs.SetFloat("AngY", CurrentPlayerPosition1.eulerAngles.y);
-		
-		Restart = 1;
 		
 		timer = 0;
 		

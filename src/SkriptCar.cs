@@ -101,7 +101,7 @@ public class SkriptCar : MonoBehaviour
             
             for (int i = 0; i < matdirt.Length; i++)
             {
-                matdirt[i].color = new Color(matdirt[0].color.r, matdirt[0].color.g, matdirt[0].color.b,0);
+                matdirt[i].color = new Color(matdirt[i].color.r, matdirt[i].color.g, matdirt[i].color.b,0);
             }
         }
         // Spawning from the garage (garage == 1) cancels any job, fills the tank, and removes the
@@ -115,7 +115,7 @@ public class SkriptCar : MonoBehaviour
             dv2.gameObject.active = false;
             for (int i = 0; i < matdirt.Length; i++)
             {
-                matdirt[i].color = new Color(matdirt[0].color.r, matdirt[0].color.g, matdirt[0].color.b, 0);
+                matdirt[i].color = new Color(matdirt[i].color.r, matdirt[i].color.g, matdirt[i].color.b, 0);
             }
         }
         // Only the locally controlled car reads and writes saved job state; remote copies skip

@@ -34,11 +34,10 @@ public class TraffCar : MonoBehaviour {
         }
         else if (GameObject.Find("MAIN").GetComponent<pogoda>().pogodaR == 0)
         {
-            // For 0 the first entry's colour is kept and alpha set to zero to hide the dirt, so
-            // matdirt must not be empty.
+            // For 0 each entry keeps its colour and its alpha is set to zero to hide the dirt.
             for (int i = 0; i < matdirt.Length; i++)
             {
-                matdirt[i].color = new Color(matdirt[0].color.r, matdirt[0].color.g, matdirt[0].color.b, 0.0f);
+                matdirt[i].color = new Color(matdirt[i].color.r, matdirt[i].color.g, matdirt[i].color.b, 0.0f);
             }
         }
 

@@ -48,9 +48,9 @@ public class StoreTests
     public void ReadingASaveNothingWasWrittenToChangesNothing()
     {
         string output = Play.Start("set MAIN MAIN.valuta 300", "click MAIN SaveRP", "click CloudSave OpenSave false");
-        Assert.Contains("FormatException", output);
+        Assert.DoesNotContain("Exception", output);
         Assert.Equal(300, ObscuredPrefs.GetInt("valuta"));
-        Assert.Equal("", Play.Get<Text>("CloudSave.textstatus").text);
+        Assert.Equal("Данные прочитаны успешно! ", Play.Get<Text>("CloudSave.textstatus").text);
     }
 
     [Fact]
