@@ -215,7 +215,7 @@ public class RCC_PhotonDemo : MonoBehaviour {
 
         // One unit above the spawn point, so the car settles onto the ground rather than starting
         // inside it.
-        GameObject spawnedPlayer = (GameObject)Instantiate(selectableVehicles[selectedCarIndex].gameObject, pos + (Vector3.up), dir); // Instantiating prefab.
+        GameObject spawnedPlayer = Instantiate(selectableVehicles[selectedCarIndex].gameObject, pos + Vector3.up, dir); // Instantiating prefab.
 
         spawnedPlayer.GetComponent<RCC_CarControllerV3>().canControl = true;                                                        // Enabling player control.
 
@@ -305,7 +305,7 @@ public class RCC_PhotonDemo : MonoBehaviour {
 
         // PUN loads the prefab by path from Resources, so a prefab under "PhotonVehicles/" must
         // have the same name as the selectable vehicle's GameObject.
-        GameObject spawnedPlayer = (GameObject)PhotonNetwork.Instantiate("PhotonVehicles/" + selectableVehicles[selectedCarIndex].gameObject.name, pos + (Vector3.up), dir, 0); // Instantiating prefab.
+        GameObject spawnedPlayer = PhotonNetwork.Instantiate("PhotonVehicles/" + selectableVehicles[selectedCarIndex].gameObject.name, pos + Vector3.up, dir, 0); // Instantiating prefab.
 
         spawnedPlayer.GetComponent<RCC_CarControllerV3>().canControl = true;                                                        // Enabling player control.
 

@@ -189,17 +189,17 @@ public class RCC_PhotonManager : MonoBehaviour
 
         serverinfo.text = "(" + PhotonNetwork.countOfPlayers.ToString() + "/100)";
 
-        RoomInfo[] rooms = (RoomInfo[])PhotonNetwork.GetRoomList();
+        RoomInfo[] rooms = PhotonNetwork.GetRoomList();
 
         foreach (RoomInfo game in rooms) {
 
             // Runs exactly once per room.
             for (int i = 0; i < 1; i++)
             {
-                GameObject newButton = (GameObject)GameObject.Instantiate(sampleButton);
-                newButton.GetComponentInChildren<Text>().text = (game.name);
-                newButton.name = (game.name) + "";
-                newButton.GetComponent<sozdanie_comnati>().roomCString = (game.playerCount + "/" + game.maxPlayers);
+                GameObject newButton = GameObject.Instantiate(sampleButton);
+                newButton.GetComponentInChildren<Text>().text = game.name;
+                newButton.name = game.name;
+                newButton.GetComponent<sozdanie_comnati>().roomCString = game.playerCount + "/" + game.maxPlayers;
                 newButton.GetComponent<sozdanie_comnati>().regimString = (string)game.CustomProperties["mode"];
                 newButton.transform.SetParent(contentPanel, false);
 
@@ -305,7 +305,7 @@ public class RCC_PhotonManager : MonoBehaviour
     {
         _status.text = "Вы вошли в комнату";
         // The car is spawned only after joining, since PhotonNetwork.Instantiate needs a room.
-        rccpdemo.GetComponent<RCC_PhotonDemo>().SpawnOnline();
+        rccpdemo.SpawnOnline();
         panel_photon.gameObject.active = false;
 
     }

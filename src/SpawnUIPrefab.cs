@@ -13,7 +13,7 @@ public class SpawnUIPrefab : MonoBehaviour {
   
    public void SpanwUI()
     {
-        GameObject spawnUI = (GameObject)Instantiate(UI.gameObject);
+        GameObject spawnUI = Instantiate(UI.gameObject);
         spawnUI.transform.SetParent(pivotUI, false);
     }
 }
