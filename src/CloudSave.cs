@@ -179,9 +179,7 @@ public class CloudSave : MonoBehaviour
 				// Only digits, '-' and '|' are written, so ASCII round-trips the string exactly in
 				// SaveRead.
 				byte[] data = System.Text.Encoding.ASCII.GetBytes(GetSaveString());
-				SavedGameMetadataUpdate update;
-				var updateForUpdate = new SavedGameMetadataUpdate.Builder();
-				update = updateForUpdate.WithUpdatedDescription("Сохранино в : " + 
+				SavedGameMetadataUpdate update = new SavedGameMetadataUpdate.Builder().WithUpdatedDescription("Сохранино в : " + 
 					System.DateTime.Now.ToString()).Build();
 				((PlayGamesPlatform)Social.Active).SavedGame.CommitUpdate(metadata, update, data, SaveUpdate);
 			} else

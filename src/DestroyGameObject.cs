@@ -9,6 +9,6 @@ public class DestroyGameObject : MonoBehaviour
 	private void Update()
 	{
 		// Called every frame, but the first call's three-second timer removes the object.
-		Object.Destroy(base.gameObject, 3f);
+		Destroy(gameObject, 3f);
 	}
 }

@@ -11,6 +11,6 @@ public class GruzNetwork : Photon.MonoBehaviour
 	private void OnEnable()
 	{
 		// Set again on every re-enable, not only the first.
-		this.sinh = true;
+		sinh = true;
 	}
 }
