@@ -81,7 +81,7 @@ public class RCC_PhotonManager : MonoBehaviour
     /// </summary>
     public void ConnectToServer1()
     {
-        _status.color = new Color(0.0f, 0f, 0f);
+        _status.color = Color.black;
         print("Подключение к серверу");
         _status.text = "Подключение к серверу №1";
         if (banint == 0)
@@ -96,7 +96,7 @@ public class RCC_PhotonManager : MonoBehaviour
 
     public void ConnectToServer2()
     {
-        _status.color = new Color(0.0f, 0f, 0f);
+        _status.color = Color.black;
         print("Подключение к серверу");
         _status.text = "Подключение к серверу №2";
         if (banint == 0)
@@ -111,7 +111,7 @@ public class RCC_PhotonManager : MonoBehaviour
 
     public void ConnectToServer3()
     {
-        _status.color = new Color(0.0f, 0f, 0f);
+        _status.color = Color.black;
         print("Подключение к серверу");
         _status.text = "Подключение к серверу №3";
         if (banint == 0)
@@ -126,7 +126,7 @@ public class RCC_PhotonManager : MonoBehaviour
 
     public void ConnectToServer4()
     {
-        _status.color = new Color(0.0f, 0f, 0f);
+        _status.color = Color.black;
         print("Подключение к серверу");
         _status.text = "Подключение к серверу №4";
         if (banint == 0)
@@ -247,7 +247,7 @@ public class RCC_PhotonManager : MonoBehaviour
 
     public void Disconnect()
     {
-        _status.color = new Color(0.0f, 0f, 0f);
+        _status.color = Color.black;
         // A requested disconnect also ends in OnDisconnectedFromPhoton, so the interruption
         // message appears then too.
         PhotonNetwork.Disconnect();
