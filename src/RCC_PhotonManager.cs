@@ -225,7 +225,7 @@ public class RCC_PhotonManager : MonoBehaviour
         ExitGames.Client.Photon.Hashtable CustomGamemodeProperties = new ExitGames.Client.Photon.Hashtable() { { "mode", mode } };
         // Listing "mode" in CustomRoomPropertiesForLobby is what makes the lobby room list carry
         // it for romlist to read.
-        string[] whatInCGAProperties = new string[] { "mode" };
+        string[] propertiesForLobby = new string[] { "mode" };
 
         // If a room with this name already exists, creation fails and OnPhotonCreateRoomFailed
         // reports it.
@@ -234,7 +234,7 @@ public class RCC_PhotonManager : MonoBehaviour
             IsVisible = true,
             IsOpen = true,
             maxPlayers = maxP,
-            CustomRoomPropertiesForLobby = whatInCGAProperties,
+            CustomRoomPropertiesForLobby = propertiesForLobby,
             CustomRoomProperties = CustomGamemodeProperties
         };
 

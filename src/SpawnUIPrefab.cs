@@ -3,10 +3,6 @@ using UnityEngine;
 public class SpawnUIPrefab : MonoBehaviour {
 
     public GameObject UI;
-   /// <summary>
-   /// Passing false keeps the prefab's own local layout under pivotUI instead of preserving its
-   /// world position.
-   /// </summary>
    public RectTransform pivotUI;
 
  
@@ -14,6 +10,8 @@ public class SpawnUIPrefab : MonoBehaviour {
    public void SpanwUI()
     {
         GameObject spawnUI = Instantiate(UI.gameObject);
+        // Passing false keeps the prefab's own local layout under pivotUI instead of preserving its
+        // world position.
         spawnUI.transform.SetParent(pivotUI, false);
     }
 }
