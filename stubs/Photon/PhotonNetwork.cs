@@ -288,10 +288,7 @@ public static class PhotonNetwork
         }
         GameObject go = UnityEngine.Object.Instantiate(prefab, position, rotation);
         foreach (PhotonView view in go.GetComponents<PhotonView>())
-        {
             view.viewID = localPlayer.ID * 1000 + ++lastViewId;
-            view.ownerId = localPlayer.ID;
-        }
         instantiated.Add(go);
         return go;
     }
@@ -384,7 +381,6 @@ public class PhotonView : UnityEngine.MonoBehaviour
 {
     /// <summary>Scene views get theirs in the scene; instantiated ones from PhotonNetwork.Instantiate.</summary>
     public int viewID;
-    public int ownerId;
 
     public void RPC(string methodName, PhotonTargets target, params object[] parameters)
     {

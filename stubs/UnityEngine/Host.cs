@@ -43,8 +43,6 @@ namespace UnityEngine
         /// <summary>Every object of the loaded scene, active or not, in creation order.</summary>
         public static IReadOnlyList<GameObject> SceneObjects { get { return sceneObjects; } }
 
-        internal static Vector2[] Touches { get { return touchPoints; } }
-
         // ---------------------------------------------------------------- host API
 
         /// <summary>Registers the code that builds a scene under its build index.</summary>

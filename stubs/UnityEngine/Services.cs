@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's static services: PlayerPrefs, settings, physics layers,
-// Application, Debug, Time, Input, Resources, SceneManager, Social and the attributes. Values are
+// Application, Debug, Time, Resources, SceneManager, Social and the attributes. Values are
 // kept for real in memory; the host program (Host) supplies what a device or project would.
 using System;
 using System.Collections.Generic;
@@ -174,27 +174,6 @@ namespace UnityEngine
         public static float deltaTime { get { return Host.deltaTime; } }
         public static float time { get { return (float)Host.time; } }
         public static float fixedDeltaTime { get { return Host.fixedDeltaTime; } }
-    }
-
-    public struct Touch
-    {
-        public int fingerId;
-        public Vector2 position;
-    }
-
-    /// <summary>The touches are what the device (the host) reports.</summary>
-    public static class Input
-    {
-        public static Touch[] touches
-        {
-            get
-            {
-                Vector2[] points = Host.Touches;
-                Touch[] result = new Touch[points.Length];
-                for (int i = 0; i < points.Length; i++) result[i] = new Touch { fingerId = i, position = points[i] };
-                return result;
-            }
-        }
     }
 
     /// <summary>The prefabs the host registers, and the data files that ship under the game's Resources.</summary>
