@@ -154,7 +154,7 @@ namespace UnityEngine
     public class Shader : Object
     {
         static readonly Dictionary<string, Shader> builtIn = new Dictionary<string, Shader>();
-        static readonly string[] names = { "Standard", "Standard (Specular setup)", "Diffuse", "Diffuse Detail", "Unlit/Texture" };
+        static readonly string[] names = { "Standard", "Standard (Specular setup)", "Diffuse", "Diffuse Detail" };
 
         Shader(string name) { this.name = name; }
 
@@ -170,7 +170,6 @@ namespace UnityEngine
 
     public class Texture : Object
     {
-        public Texture() { }
         public Texture(string name) { this.name = name; }
     }
 

@@ -59,8 +59,10 @@ namespace UnityEngine
 
     public static class QualitySettings
     {
-        public static ShadowQuality shadows { get; set; } = ShadowQuality.All;
-        public static QualityLevel currentLevel { get; set; } = QualityLevel.Fantastic;
+        public static ShadowQuality shadows { get; set; }
+        public static QualityLevel currentLevel { get; set; }
+
+        static QualitySettings() { Reset(); }
 
         internal static void Reset()
         {
