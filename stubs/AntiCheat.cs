@@ -17,9 +17,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         public static implicit operator ObscuredInt(int value) { return new ObscuredInt(value); }
         public static implicit operator int(ObscuredInt value) { return value.value; }
 
-        public static ObscuredInt operator +(ObscuredInt a, ObscuredInt b) { return a.value + b.value; }
-        public static ObscuredInt operator -(ObscuredInt a, ObscuredInt b) { return a.value - b.value; }
-
         public bool Equals(ObscuredInt other) { return value == other.value; }
         public override bool Equals(object obj) { return obj is ObscuredInt o && Equals(o); }
         public override int GetHashCode() { return value.GetHashCode(); }
